@@ -1,3 +1,3 @@
-<%-- Stand-in for the site's sign-in: signs every visitor in and sends them to the registration page. --%>
+<%-- Stand-in for the site's sign-in: signs the visitor in and sends them on. --%>
 <%@ Page Language="C#" %>
 <% Session["userid"] = "1"; Response.Redirect("~/Default.aspx"); %>
